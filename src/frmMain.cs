@@ -443,7 +443,7 @@ namespace SetupSyvilixVoiceTime
             this.cbNightMode.Size = new System.Drawing.Size(209, 20);
             this.cbNightMode.TabIndex = 0;
             this.cbNightMode.Text = "\"Ночной\" режим";
-            this.cbNightMode.CheckStateChanged += new System.EventHandler(this.cbNightMode_CheckStateChanged);
+            this.cbNightMode.CheckedChanged += new System.EventHandler(this.cbNightMode_CheckStateChanged);
             // 
             // tabVolume
             // 
@@ -488,7 +488,7 @@ namespace SetupSyvilixVoiceTime
             this.cbSystemVolume.Size = new System.Drawing.Size(105, 20);
             this.cbSystemVolume.TabIndex = 6;
             this.cbSystemVolume.Text = "Системный";
-            this.cbSystemVolume.CheckStateChanged += new System.EventHandler(this.cbSystemVolume_CheckStateChanged);
+            this.cbSystemVolume.CheckedChanged += new System.EventHandler(this.cbSystemVolume_CheckStateChanged);
             // 
             // pnlUserVolume
             // 
