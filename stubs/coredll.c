@@ -72,7 +72,8 @@ int PlaySound(const char *szSound, int hMod, int flags)
     for (c = path; *c != '\0'; c++)
         if (*c == '\\')
             *c = '/';
-    clip = strrchr(path, '/') ? strrchr(path, '/') + 1 : path;
+    clip = strrchr(path, '/');
+    clip = (clip != NULL) ? clip + 1 : path;
     if (strchr(clip, '.') == NULL)
         strcat(path, ".wav");
     if (access(path, F_OK) != 0)
