@@ -60,11 +60,11 @@ namespace SetupSyvilixVoiceTime
         }
 
         /// <summary>
-        /// Runs on every activation, so the registry values are reread each time the form regains
-        /// focus, not only at startup.
+        /// Runs on the first activation only, so returning to the form keeps the unsaved edits.
         /// </summary>
         private void frmMain_Activated(object sender, EventArgs e)
         {
+            this.Activated -= new System.EventHandler(this.frmMain_Activated);
             // 999 is a sentinel: if the read leaves it unchanged, the key or value is taken to be
             // missing and defaults are written below.
             uint value = 999;

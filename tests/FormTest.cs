@@ -51,9 +51,14 @@ namespace Setup.Tests
         {
             frmMain form = new frmMain();
             form.Show();
+            Activate(form);
+            return form;
+        }
+
+        protected static void Activate(Form form)
+        {
             typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(form, new object[] { EventArgs.Empty });
-            return form;
         }
 
         protected static T Find<T>(Form form, string name) where T : Control

@@ -76,6 +76,8 @@ namespace Setup.Tests
             Find<NumericUpDown>(form, "nudToH").Value = 6;
             Find<NumericUpDown>(form, "nudToMin").Value = 5;
             uint?[] shown = Shown(form);
+            Activate(form);
+            Assert.Equal(shown, Shown(form));
             ClickMenu(form, "OK");
             Assert.Equal(shown, StoredSettings());
 
