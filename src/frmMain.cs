@@ -69,7 +69,7 @@ namespace SetupSyvilixVoiceTime
             // missing and defaults are written below.
             uint value = 999;
 
-            // Создать значения в HK_CURRENT_USER\SOFTMARE\Syvilix VoiceTime
+            // Создать значения в HKEY_CURRENT_USER\SOFTWARE\SyvilixVoiceTime
             Registry.GetDWORDValue(Registry.HKCU, "SOFTWARE\\SyvilixVoiceTime", "IsSystemVolume", ref value);
             // First run: the defaults written here match the designer's initial control values
             // (system volume on, day 2, night 1, night mode off, all times zero).
