@@ -77,8 +77,8 @@ namespace SetupSyvilixVoiceTime
             {
                 Registry.CreateKey(Registry.HKCU, "SOFTWARE\\SyvilixVoiceTime");
                 Registry.CreateValueDWORD(Registry.HKCU, "SOFTWARE\\SyvilixVoiceTime", "IsSystemVolume", 1);
-                Registry.CreateValueDWORD(Registry.HKCU, "SOFTWARE\\SyvilixVoiceTime", "DayVolLevel", (UInt32) 2);
-                Registry.CreateValueDWORD(Registry.HKCU, "SOFTWARE\\SyvilixVoiceTime", "NightVolLevel", (UInt32) 1);
+                Registry.CreateValueDWORD(Registry.HKCU, "SOFTWARE\\SyvilixVoiceTime", "DayVolLevel", 2);
+                Registry.CreateValueDWORD(Registry.HKCU, "SOFTWARE\\SyvilixVoiceTime", "NightVolLevel", 1);
                 Registry.CreateValueDWORD(Registry.HKCU, "SOFTWARE\\SyvilixVoiceTime", "IsNightMode", 0);
                 Registry.CreateValueDWORD(Registry.HKCU, "SOFTWARE\\SyvilixVoiceTime", "FromH", 0);
                 Registry.CreateValueDWORD(Registry.HKCU, "SOFTWARE\\SyvilixVoiceTime", "FromMin", 0);
