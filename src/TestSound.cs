@@ -25,7 +25,7 @@ namespace SetupSyvilixVoiceTime
             ushort _hour;
             ushort _minute;
             ushort _second;
-            ushort _miliseconds;
+            ushort _milliseconds;
 
             public ushort Year { get { return _year; } }
             public ushort Month { get { return _month; } }
@@ -34,7 +34,7 @@ namespace SetupSyvilixVoiceTime
             public ushort Hour { get { return _hour; } }
             public ushort Minute { get { return _minute; } }
             public ushort Second { get { return _second; } }
-            public ushort Milliseconds { get { return _miliseconds; } }
+            public ushort Milliseconds { get { return _milliseconds; } }
         }
         
         public class SoundAPIFunctions
