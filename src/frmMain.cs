@@ -163,9 +163,8 @@ namespace SetupSyvilixVoiceTime
             }
             finally
             {
-                // Restores only when the volume could have been changed, which keeps the same
-                // condition as the set above; the result is that the system test never touches the
-                // volume.
+                // Restores whenever the system volume box is unchecked, so the system test then
+                // writes back the volume it left unchanged.
                 if (!cbSystemVolume.Checked)
                     TestSound.SoundAPIFunctions.waveOutSetVolume(IntPtr.Zero, CurrentVol);
             }
