@@ -55,7 +55,7 @@ namespace SetupSyvilixVoiceTime
 
         public static void PlaySound()
         {
-            // CodeBase is the folder holding the executable; every sound file is looked up there.
+            // The folder of the executable's CodeBase; every sound file is looked up there.
             string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
             SystemTime systemTime = new SystemTime();
             SoundAPIFunctions.GetLocalTime(ref systemTime);
